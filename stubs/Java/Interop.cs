@@ -79,9 +79,12 @@ namespace Java.Interop {
 		internal JniStaticMethods (JniPeerMembers members) => this.members = members;
 
 		public unsafe JniObjectReference InvokeObjectMethod (string encodedMember, JniArgumentValue* parameters)
-			=> new JniObjectReference (JavaVm.Ref (JavaVm.Invoke (null, members.JniPeerTypeName, encodedMember, JniInstanceMethods.Arguments (encodedMember, parameters))));
+			=> new JniObjectReference (JavaVm.Ref (Invoke (encodedMember, parameters)));
 
 		public unsafe void InvokeVoidMethod (string encodedMember, JniArgumentValue* parameters)
-			=> JavaVm.Invoke (null, members.JniPeerTypeName, encodedMember, JniInstanceMethods.Arguments (encodedMember, parameters));
+			=> Invoke (encodedMember, parameters);
+
+		unsafe object Invoke (string id, JniArgumentValue* parameters)
+			=> JavaVm.Invoke (null, members.JniPeerTypeName, id, JniInstanceMethods.Arguments (id, parameters));
 	}
 }
